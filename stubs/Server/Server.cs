@@ -38,11 +38,13 @@ namespace Server
                 send(stream, DateTime.Now.ToString("yyyyMMdd HH:mm:ss"));
             }
             // from version 3 on, the client sends its id
-            if (version >= 3)
+            string field = readField(stream);
+            if (version >= 3 && field != null)
             {
-                Console.WriteLine("Client id: " + readField(stream));
+                Console.WriteLine("Client id: " + field);
+                field = readField(stream);
             }
-            for (string field = readField(stream); field != null; field = readField(stream))
+            for (; field != null; field = readField(stream))
             {
                 Console.WriteLine(field);
             }
