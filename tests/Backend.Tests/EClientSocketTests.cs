@@ -85,9 +85,9 @@ namespace Backend.Tests
             m_client = new EClientSocket(this);
         }
 
-        public void error(int id, int errorCode, string errorMsg) => m_errors.Add((errorCode, errorMsg));
-        public void error(string str) => m_errors.Add((0, str));
-        public void connectionClosed() => m_closed.Release();
+        void AnyWrapper.error(int id, int errorCode, string errorMsg) => m_errors.Add((errorCode, errorMsg));
+        void AnyWrapper.error(string str) => m_errors.Add((0, str));
+        void AnyWrapper.connectionClosed() => m_closed.Release();
 
         private Peer Connect(int version)
         {
