@@ -2705,6 +2705,32 @@ namespace TWSLib {
       this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPoint));
     }
     
+    /// <summary>
+    /// Unadvises every helper still attached, in add order, and returns the provider to its
+    /// unconnected state. The connection point is not released here; only the remove that empties
+    /// the list does that. It runs on the finalizer thread, where an escaping exception would end
+    /// the process, so every exception is dropped.
+    /// </summary>
+    ~_DTwsEvents_EventProvider() {
+      System.Threading.Monitor.Enter(this);
+      try {
+        if ((m_ConnectionPoint != null)) {
+          int count = m_aEventSinkHelpers.Count;
+          for (int index = 0; (index < count); index = (index + 1)) {
+            _DTwsEvents_SinkHelper helper = ((_DTwsEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+          }
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
+      catch (System.Exception ) {
+      }
+      finally {
+        System.Threading.Monitor.Exit(this);
+      }
+    }
+    
     public void Dispose() {
       typeof(object).GetMethod("Finalize", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       global::System.GC.SuppressFinalize(this);

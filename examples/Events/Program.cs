@@ -6,7 +6,7 @@ namespace TWSLib {
   /// Does what the runtime does for a caller of the control's events: finds the provider through
   /// the ComEventInterface attribute, creates it over the control and attaches handlers. Detaching
   /// the last handler would release the connection point, which needs the Windows COM runtime, so
-  /// the last handlers stay attached.
+  /// the last handlers stay attached until the provider is disposed, which unadvises them.
   /// </summary>
   internal static class Program {
 
@@ -25,6 +25,8 @@ namespace TWSLib {
       control.Raise(sink => sink.tickPrice());
       control.Raise(sink => sink.errMsg());
       ((global::System.IDisposable)(events)).Dispose();
+      control.Raise(sink => sink.tickPrice());
+      control.Raise(sink => sink.errMsg());
     }
   }
   #endregion

@@ -119,6 +119,26 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void DisposeUnadvisesEveryHandlerInAttachOrder()
+        {
+            var events = Provider();
+            events.tickPrice += () => m_log.Add("price");
+            events.errMsg += () => m_log.Add("error");
+            events.tickPrice += () => m_log.Add("price 2");
+
+            ((IDisposable)events).Dispose();
+            Assert.Equal(m_recorder.Advised, m_recorder.Unadvised);
+            Raise(sink => sink.tickPrice());
+            Assert.Empty(m_log);
+            Raise(sink => sink.errMsg());
+            Assert.Empty(m_log);
+
+            ((IDisposable)Provider()).Dispose();
+            Assert.Single(m_recorder.Lookups);
+            Assert.Equal(3, m_recorder.Unadvised.Count);
+        }
+
+        [Fact]
         public void FailedLookupReachesTheCallerAndIsTriedAgain()
         {
             var events = Provider();
