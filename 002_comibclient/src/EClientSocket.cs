@@ -228,10 +228,10 @@ namespace com.ib.client
                 }
 
                 // The reader starts only after the handshake is complete, so it never competes
-                // with readInt/readStr above for the input stream; m_connected is set last, so
-                // requests made during the handshake report NOT_CONNECTED.
-                m_reader.start();
+                // with readInt/readStr above for the input stream; m_connected is set before it
+                // starts, so a reader that sees the connection end at once still closes the client.
                 m_connected = true;
+                m_reader.start();
             }
         }
 

@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using com.ib.client;
+using java.io;
 using Xunit;
 
 namespace Backend.Tests
@@ -17,7 +18,8 @@ namespace Backend.Tests
 
         /// <summary>
         /// The server's side of one connection on loopback: answers the handshake with its version
-        /// and a connection time, then keeps every field the client sends until the client closes.
+        /// and a connection time, then keeps every field the client sends until the client closes,
+        /// or closes itself after the client id.
         /// </summary>
         private sealed class Peer
         {
@@ -29,7 +31,7 @@ namespace Backend.Tests
             private readonly TcpListener m_listener = new TcpListener(IPAddress.Loopback, 0);
             private TcpClient m_client;
 
-            public Peer(int version)
+            public Peer(int version, bool closeAfterId = false)
             {
                 m_listener.Start();
                 Port = ((IPEndPoint)m_listener.LocalEndpoint).Port;
@@ -43,6 +45,11 @@ namespace Backend.Tests
                     for (var field = Read(stream); field != null; field = Read(stream))
                     {
                         m_fields.Add(field);
+                        if (closeAfterId)
+                        {
+                            m_client.Close();
+                            break;
+                        }
                     }
                     m_ended.Set();
                 });
@@ -74,6 +81,25 @@ namespace Backend.Tests
                 m_client.Close();
                 m_listener.Stop();
             }
+        }
+
+        /// <summary> Runs its reader on the connecting thread, to the end, before eConnect goes on.</summary>
+        private sealed class ReaderFirstClient : EClientSocket
+        {
+            private sealed class Reader : EReader
+            {
+                public Reader(EClientSocket parent, DataInputStream dis) : base(parent, dis)
+                {
+                }
+
+                public override void start() => run();
+            }
+
+            public ReaderFirstClient(AnyWrapper wrapper) : base(wrapper)
+            {
+            }
+
+            public override EReader createReader(EClientSocket socket, DataInputStream dis) => new Reader(socket, dis);
         }
 
         private readonly List<(int Code, string Msg)> m_errors = new List<(int, string)>();
@@ -197,6 +223,12 @@ namespace Backend.Tests
             Assert.True(m_closed.Wait(Timeout));
             Assert.False(m_client.isConnected());
             Assert.False(m_closed.Wait(200));
+
+            // the server closes right after the client id, and the reader sees it before eConnect goes on
+            var client = new ReaderFirstClient(this);
+            client.eConnect("127.0.0.1", new Peer(70, closeAfterId: true).Port, 3);
+            Assert.True(m_closed.Wait(0));
+            Assert.False(client.isConnected());
         }
 
         [Fact]
