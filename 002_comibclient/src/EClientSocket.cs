@@ -122,9 +122,9 @@ namespace com.ib.client
         {
             switch (faDataType)
             {
-                case 1: return "GROUPS";
-                case 2: return "PROFILES";
-                case 3: return "ALIASES";
+                case GROUPS: return "GROUPS";
+                case PROFILES: return "PROFILES";
+                case ALIASES: return "ALIASES";
                 default: return null;
             }
         }
