@@ -63,7 +63,7 @@ namespace TWSLib {
       m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
       // This cached connection point carries every Advise and Unadvise in the class. Only the
       // remove that empties the helper list releases it.
-      m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+      m_ConnectionPoint = pCP;
       // A new list is made on every Init. After a full release, cookies from the previous
       // connection point leave with the old list and are never handed to the new one.
       m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -2701,8 +2701,8 @@ namespace TWSLib {
     /// InvalidCastException. No connection point is looked up here; the first add does that through
     /// Init.
     /// </summary>
-    public _DTwsEvents_EventProvider(object connectionPoint) {
-      this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPoint));
+    public _DTwsEvents_EventProvider(object connectionPointContainer) {
+      this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(connectionPointContainer));
     }
     
     /// <summary>
