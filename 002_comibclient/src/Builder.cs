@@ -14,19 +14,19 @@ namespace com.ib.client
 
         private List<sbyte> m_bytes = new List<sbyte>();
 
-        public virtual void send(int a)
+        public virtual void send(int val)
         {
-            send(StringImpl.valueOf(a));
+            send(StringImpl.valueOf(val));
         }
 
         /// <summary>
         /// A null or empty string still writes the zero byte, so the field is sent empty.
         /// </summary>
-        public virtual void send(string a)
+        public virtual void send(string str)
         {
-            if (!Util.StringIsEmpty(a))
+            if (!Util.StringIsEmpty(str))
             {
-                m_bytes.AddRange(StringImpl.getBytes(a));
+                m_bytes.AddRange(StringImpl.getBytes(str));
             }
             m_bytes.Add(SEP);
         }

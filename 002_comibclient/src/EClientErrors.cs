@@ -19,10 +19,10 @@ namespace com.ib.client
             private int m_errorCode;
             private string m_errorMsg;
 
-            public CodeMsgPair(int i, string errString)
+            public CodeMsgPair(int errorCode, string errorMsg)
             {
-                m_errorCode = i;
-                m_errorMsg = errString;
+                m_errorCode = errorCode;
+                m_errorMsg = errorMsg;
             }
 
             public virtual int code()
